@@ -37,7 +37,6 @@ namespace MELDADEX.APP.ResMgr
                 // applied to each .resx name.
                 string exportAssemblyName = resource.AssemblyName.Replace("RR.APP.", "MELDADEX.APP.");
                 DirectoryInfo exportTempFolder = new DirectoryInfo(GetWorkFolder());
-                DirectorySecurity directorySecurity = exportTempFolder.GetAccessControl();
                 // Clears earlier outputs but keeps .objx files, so unsaved edits survive.
                 DeleteTempFiles(exportTempFolder);
                 string appPath = GetAppPath();
@@ -361,13 +360,13 @@ namespace MELDADEX.APP.ResMgr
         /// </summary>
         private static string GetSourceFilePath(string resourceDllPath)
         {
-            string path = resourceDllPath.Substring(0, resourceDllPath.LastIndexOf('\\'));
-            string cultureInfo = path.Substring(path.LastIndexOf('\\') + 1);
+            string path = resourceDllPath.Substring(0, resourceDllPath.LastIndexOf(Path.DirectorySeparatorChar));
+            string cultureInfo = path.Substring(path.LastIndexOf(Path.DirectorySeparatorChar) + 1);
             try
             {
                 CultureInfo ci = CultureInfo.GetCultureInfo(cultureInfo);
                 if (ci != null)
-                    path = path.Substring(0, path.LastIndexOf('\\'));
+                    path = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
             }
             catch { }
             return path;
@@ -411,9 +410,7 @@ namespace MELDADEX.APP.ResMgr
                     serializer.Serialize(s, file.Data);
                 }
 
-                FileSecurity fl = File.GetAccessControl(objx);
-                SecurityIdentifier sid = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-                fl.AddAccessRule(new FileSystemAccessRule(sid, FileSystemRights.FullControl, AccessControlType.Allow));
+                ConfigFile.AddPermissions(objx);
 
             }
         }

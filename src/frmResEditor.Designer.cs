@@ -1,4 +1,3 @@
-using MELDADEX.APP.Core;
 using MELDADEX.APP.Resources;
 using MELDADEX.RMSPOP.Forms.Base;
 using System.ComponentModel;

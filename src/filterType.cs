@@ -1,0 +1,12 @@
+namespace MELDADEX.APP.ResMgr
+{
+    /// <summary>
+    /// Rows shown by the resource filter
+    /// </summary>
+    public enum filterType
+    {
+        All,
+        Modified,
+        UnModified
+    }
+}
