@@ -79,11 +79,11 @@ namespace Infragistics.Win.UltraWinGrid
                     _view.Columns.Add(column.CreateViewColumn(_layout.Override.AllowUpdate != DefaultableBoolean.False));
                 foreach (object item in (IEnumerable)value)
                 {
-                    DataGridViewRow viewRow = _view.Rows[_view.Rows.Add()];
+                    DataGridViewRow viewRow = new DataGridViewRow();
+                    viewRow.CreateCells(_view);
                     UltraGridRow row = new UltraGridRow(item, viewRow, band);
                     _rows.Add(row);
-                    foreach (UltraGridCell cell in row.Cells)
-                        cell.ViewCell.Value = cell.Column.Property.GetValue(item);
+                    _view.Rows.Add(viewRow);
                     OnInitializeRow(row);
                 }
                 _binding = false;
@@ -302,8 +302,12 @@ namespace Infragistics.Win.UltraWinGrid
             ListObject = listObject;
             _viewRow = viewRow;
             viewRow.Tag = this;
-            foreach (UltraGridColumn column in band.Columns)
-                _cells.Add(new UltraGridCell(column, viewRow.Cells[column.Key]));
+            for (int i = 0; i < band.Columns.Count; i++)
+            {
+                UltraGridColumn column = band.Columns[i];
+                viewRow.Cells[i].Value = column.Property.GetValue(listObject);
+                _cells.Add(new UltraGridCell(column, viewRow.Cells[i]));
+            }
         }
 
         public object ListObject { get; private set; }
