@@ -77,6 +77,7 @@ namespace Infragistics.Win.UltraWinGrid
                     InitializeLayout(this, new InitializeLayoutEventArgs(_layout));
                 foreach (UltraGridColumn column in band.Columns)
                     _view.Columns.Add(column.CreateViewColumn(_layout.Override.AllowUpdate != DefaultableBoolean.False));
+                _view.EditMode = _layout.Override.CellClickAction == CellClickAction.EditAndSelectText ? DataGridViewEditMode.EditOnEnter : DataGridViewEditMode.EditOnKeystrokeOrF2;
                 foreach (object item in (IEnumerable)value)
                 {
                     DataGridViewRow viewRow = new DataGridViewRow();
@@ -210,7 +211,8 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>
-    /// AllowUpdate False keeps every cell read-only; the other settings have no effect here.
+    /// AllowUpdate False keeps every cell read-only and CellClickAction EditAndSelectText edits a
+    /// cell once it is clicked; the other settings have no effect here.
     /// </summary>
     public class UltraGridOverride
     {
