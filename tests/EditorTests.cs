@@ -73,6 +73,7 @@ namespace ResMgr.Tests
                 Assert.Equal(AppResource.MSG_COULD_NOT_LOAD_RESOURCE, editor.Messages[2]);
                 Assert.False(editor.Tool("save").Enabled);
             }
+            File.Delete(noStrings);
         }
 
         [Fact]
@@ -142,10 +143,7 @@ namespace ResMgr.Tests
         {
             using (Editor editor = new Editor())
             {
-                editor.Load(Editor.Library);
-                int title = editor.Shown("KeyName").IndexOf("Title");
-                editor.Edit(title, "Speichern");
-                editor.Click("save", editor.Reply(DialogResult.OK));
+                SaveTitle(editor, Editor.Library);
                 Assert.Equal(AppResource.MSG_SAVED_SUCCESSFULLY, editor.Messages.Single());
             }
             using (Editor editor = new Editor())
@@ -156,6 +154,16 @@ namespace ResMgr.Tests
                 ((ToolStripComboBox)editor.Tool("resourceList")).SelectedIndex = 1;
                 Assert.Equal(new[] { "Close" }, editor.Shown("NewValues"));
             }
+        }
+
+        /// <summary>
+        /// Loads the library, types "Speichern" for the key Title of its first file and saves.
+        /// </summary>
+        private static void SaveTitle(Editor editor, string library)
+        {
+            editor.Load(library);
+            editor.Edit(editor.Shown("KeyName").IndexOf("Title"), "Speichern");
+            editor.Click("save", editor.Reply(DialogResult.OK));
         }
 
         [Fact]
@@ -183,10 +191,7 @@ namespace ResMgr.Tests
             File.Copy(Editor.Library, library);
             using (Editor editor = new Editor())
             {
-                editor.Load(library);
-                int title = editor.Shown("KeyName").IndexOf("Title");
-                editor.Edit(title, "Speichern");
-                editor.Click("save", editor.Reply(DialogResult.OK));
+                SaveTitle(editor, library);
 
                 editor.Click("Export", editor.Reply(DialogResult.OK));
 
