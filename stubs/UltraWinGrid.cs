@@ -34,7 +34,6 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly UltraGridLayout _layout = new UltraGridLayout();
         private readonly List<UltraGridRow> _rows = new List<UltraGridRow>();
         private object _dataSource;
-        private bool _binding;
 
         public UltraGrid()
         {
@@ -63,7 +62,6 @@ namespace Infragistics.Win.UltraWinGrid
             set
             {
                 _dataSource = value;
-                _binding = true;
                 _view.Rows.Clear();
                 _view.Columns.Clear();
                 _rows.Clear();
@@ -86,7 +84,6 @@ namespace Infragistics.Win.UltraWinGrid
                     _view.Rows.Add(viewRow);
                     OnInitializeRow(row);
                 }
-                _binding = false;
             }
         }
 
@@ -136,7 +133,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         private void View_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (_binding || e.RowIndex < 0)
+            if (e.RowIndex < 0)
                 return;
             UltraGridRow row = (UltraGridRow)_view.Rows[e.RowIndex].Tag;
             UltraGridCell cell = row.Cells[_view.Columns[e.ColumnIndex].Name];
