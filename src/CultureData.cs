@@ -1,7 +1,7 @@
 namespace MELDADEX.APP.ResMgr
 {
     /// <summary>
-    /// SpecificName is "(none)" only while no earlier culture resolved.
+    /// SpecificName is "(none)" when no specific culture could be created for it.
     /// </summary>
     public class CultureData
     {

@@ -22,8 +22,7 @@ namespace MELDADEX.APP.ResMgr
                 CultureInfo[] cultures = CultureInfo.GetCultures(CultureTypes.AllCultures);
 
 
-                // If CreateSpecificCulture throws, specificName keeps the value from the previous
-                // culture, or "(none)" for the first one.
+                // If CreateSpecificCulture throws, specificName is "(none)".
                 foreach (CultureInfo culture in cultures)
                 {
                     CultureData cultureData = new CultureData();
@@ -34,7 +33,7 @@ namespace MELDADEX.APP.ResMgr
                         // Neutral names such as "de" map to a specific culture, e.g. "de-DE".
                         specificName = CultureInfo.CreateSpecificCulture(culture.Name).Name;
                     }
-                    catch { }
+                    catch { specificName = "(none)"; }
 
                     cultureData.SpecificName = specificName;
                     resourceCultures.Add(cultureData);

@@ -10,6 +10,7 @@ using System.Security.AccessControl;
 using System.Security.Principal;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
@@ -92,17 +93,17 @@ namespace MELDADEX.APP.ResMgr
                 while (!File.Exists(Path.Combine(outputPath, resource.TargetCulture, string.Format("{0}.dll", exportAssemblyName))))
                 {
                     // Al.exe is rerun until the library appears, with a one-second pause per
-                    // attempt.
+                    // attempt; a run that fails throws and ends the export.
                     StartExportProcess(resource, outputPath, exportAssemblyName, appPath, exportedResxList);
                 }
 
                 MessageBox.Show(AppResource.MSG_RESOURCE_FILE_GENERATED + string.Format("\r\n File is exported at {0}", di.FullName), AppResource.STORE_OPR_ADMIN);
                 DeleteTempFiles(exportTempFolder);
-                foreach (string filename in exportedResxList)
+                foreach (DorResourceFile file in resource.Resources)
                 {
-                    // filename is already rooted, so Path.Combine returns it unchanged. This
+                    // The name is the one SaveChangesToFile writes, without the prefix swap. This
                     // removes the saved edits of each exported file.
-                    string objFileName = Path.Combine(GetWorkFolder(), Path.ChangeExtension(filename, ".objx"));
+                    string objFileName = string.Format(@"{2}\{0}.{1}.objx", file.FullFileName, resource.TargetCulture, GetWorkFolder());
                     if (File.Exists(objFileName))
                         File.Delete(objFileName);
                 }
@@ -198,10 +199,12 @@ namespace MELDADEX.APP.ResMgr
             process.StartInfo.RedirectStandardError = true;
             process.StartInfo.RedirectStandardOutput = true;
             process.Start();
-            // Standard output is read to the end before WaitForExit, so a full pipe cannot block
-            // the child.
+            // Both outputs are read to the end before WaitForExit, standard error alongside, so
+            // no full pipe can block the child.
+            Task<string> error = process.StandardError.ReadToEndAsync();
             string output = process.StandardOutput.ReadToEnd();
             process.WaitForExit();
+            int exitCode = process.ExitCode;
             string workFolder = GetWorkFolder();
             if (!Directory.Exists(workFolder))
                 Directory.CreateDirectory(workFolder);
@@ -213,6 +216,8 @@ namespace MELDADEX.APP.ResMgr
             sw.Flush();
             sw.Close();
             process.Close();
+            if (exitCode != 0)
+                throw new Exception(string.Format("{0}: {1}{2}", Path.GetFileName(process.StartInfo.FileName), output, error.Result));
         }
 
         private static Assembly GetAssembly(string name)
@@ -301,7 +306,10 @@ namespace MELDADEX.APP.ResMgr
                             oldValues = (List<DorResourceEntry>)serializer.Deserialize(reader);
                         }
                     }
-                    catch (Exception) { }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(string.Format("{0}\r\n{1}", objx, ex.Message), AppResource.STORE_OPR_ADMIN);
+                    }
                 }
 
                 List<DorResourceEntry> data = new List<DorResourceEntry>();

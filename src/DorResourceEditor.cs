@@ -25,7 +25,7 @@ namespace MELDADEX.APP.ResMgr
             this._resourceFileId = resourceFileId;
         }
 
-        public long ResourceFileId { get; set; }
+        public long ResourceFileId { get { return _resourceFileId; } set { _resourceFileId = value; } }
 
         public int VersionId { get; set; }
 

@@ -346,13 +346,15 @@ namespace MELDADEX.APP.ResMgr
                     // folder, and cancelling that dialog aborts the export.
                     if (string.IsNullOrEmpty(fileName))
                     {
-                        var folderBrowser = new FolderBrowserDialog();
-                        if (folderBrowser.ShowDialog() != DialogResult.OK)
+                        using (var folderBrowser = new FolderBrowserDialog())
                         {
+                            if (folderBrowser.ShowDialog() != DialogResult.OK)
+                            {
 
-                            return;
+                                return;
+                            }
+                            fileName = folderBrowser.SelectedPath;
                         }
-                        fileName = folderBrowser.SelectedPath;
                     }
                     string path = fileName;
                     DocResourceEditor.ExportResourceData(_resFile, path);
@@ -376,14 +378,15 @@ namespace MELDADEX.APP.ResMgr
         {
             _culture = cultureName;
 
-            _resFile = DocResourceEditor.LoadResource(resourceFileName, cultureName);
+            DorResourceEditor resFile = DocResourceEditor.LoadResource(resourceFileName, cultureName);
 
-            // On failure _resFile is left null, so the save prompt on closing is skipped.
-            if (_resFile == null)
+            // On failure the set loaded before, if any, stays with its edits for Save and Export.
+            if (resFile == null)
             {
                 MessageBox.Show(Resources.AppResource.MSG_COULD_NOT_LOAD_RESOURCE, Resources.AppResource.STORE_OPR_ADMIN);
                 return;
             }
+            _resFile = resFile;
 
             Infragistics.Win.ValueList valueList = new Infragistics.Win.ValueList();
             foreach (var resource in _resFile.Resources)

@@ -57,7 +57,7 @@ namespace ResMgr.Tests
         }
 
         [Fact]
-        public void LoadErrorsShowAMessageAndEnableNothing()
+        public void LoadErrorsShowAMessageAndKeepWhatWasLoaded()
         {
             string noStrings = Path.Combine(Path.GetTempPath(), "NoStrings.dll");
             AssemblyBuilder builder = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("NoStrings"), AssemblyBuilderAccess.Save, Path.GetTempPath());
@@ -72,6 +72,12 @@ namespace ResMgr.Tests
                 Assert.Equal("Assembly does not contains resource file.", editor.Messages[1]);
                 Assert.Equal(AppResource.MSG_COULD_NOT_LOAD_RESOURCE, editor.Messages[2]);
                 Assert.False(editor.Tool("save").Enabled);
+
+                editor.Load(Editor.Library);
+                editor.Edit(0, "Neu");
+                editor.Load(noStrings, editor.Reply(DialogResult.OK));
+                editor.Click("save", editor.Reply(DialogResult.OK));
+                Assert.Equal(AppResource.MSG_SAVED_SUCCESSFULLY, editor.Messages[4]);
             }
             File.Delete(noStrings);
         }
@@ -191,11 +197,21 @@ namespace ResMgr.Tests
             File.Copy(Editor.Library, library);
             using (Editor editor = new Editor())
             {
+                // Al.exe refuses the invariant culture: the export shows its error and ends.
+                editor.Click("RESOURCE_LOD", dialog =>
+                {
+                    dialog.Controls["txtFile"].Text = library;
+                    ((UltraComboEditor)dialog.Controls["cmbCulture"]).Value = "";
+                    ((Button)dialog.Controls["btnLoad"]).PerformClick();
+                });
+                editor.Click("Export", editor.Reply(DialogResult.OK));
+                Assert.StartsWith("Al.exe", editor.Messages[0], StringComparison.Ordinal);
+
                 SaveTitle(editor, library);
 
                 editor.Click("Export", editor.Reply(DialogResult.OK));
 
-                Assert.StartsWith(AppResource.MSG_RESOURCE_FILE_GENERATED, editor.Messages[1], StringComparison.Ordinal);
+                Assert.StartsWith(AppResource.MSG_RESOURCE_FILE_GENERATED, editor.Messages[2], StringComparison.Ordinal);
                 Assert.False(File.Exists(Editor.Objx("Strings")));
             }
             Assembly satellite = Assembly.LoadFile(Path.Combine(folder, "de", "ResMgr.Tests.resources.dll"));
