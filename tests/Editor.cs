@@ -57,10 +57,18 @@ namespace ResMgr.Tests
         /// </summary>
         public void Load(string library, params Action<Form>[] answers)
         {
+            Load(library, "de", answers);
+        }
+
+        /// <summary>
+        /// Load, with the library and the culture picked in the Load dialog.
+        /// </summary>
+        public void Load(string library, string culture, params Action<Form>[] answers)
+        {
             Action<Form> pick = dialog =>
             {
                 dialog.Controls["txtFile"].Text = library;
-                ((UltraComboEditor)dialog.Controls["cmbCulture"]).Value = "de";
+                ((UltraComboEditor)dialog.Controls["cmbCulture"]).Value = culture;
                 ((Button)dialog.Controls["btnLoad"]).PerformClick();
             };
             Click("RESOURCE_LOD", new[] { pick }.Concat(answers).ToArray());

@@ -198,12 +198,7 @@ namespace ResMgr.Tests
             using (Editor editor = new Editor())
             {
                 // Al.exe refuses the invariant culture: the export shows its error and ends.
-                editor.Click("RESOURCE_LOD", dialog =>
-                {
-                    dialog.Controls["txtFile"].Text = library;
-                    ((UltraComboEditor)dialog.Controls["cmbCulture"]).Value = "";
-                    ((Button)dialog.Controls["btnLoad"]).PerformClick();
-                });
+                editor.Load(library, "");
                 editor.Click("Export", editor.Reply(DialogResult.OK));
                 Assert.StartsWith("Al.exe", editor.Messages[0], StringComparison.Ordinal);
 
