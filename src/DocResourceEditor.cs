@@ -60,8 +60,8 @@ namespace MELDADEX.APP.ResMgr
                     // Generate Relevant Text file
                     exportedResxList.Add(fileFullPath);
                     ResXResourceWriter xml = new ResXResourceWriter(fileFullPath);
-                    foreach (DorResourceEntry head in data)
-                        xml.AddResource(head.KeyName, head.NewValues);
+                    foreach (DorResourceEntry entry in data)
+                        xml.AddResource(entry.KeyName, entry.NewValues);
                     xml.Generate();
                     xml.Close();
 
@@ -148,15 +148,15 @@ namespace MELDADEX.APP.ResMgr
         /// </summary>
         private static Process StartExportProcess(DorResourceEditor resource, string outputPath, string asmName, string appPath, List<string> exportedResxList)
         {
-            Process _alExe = new Process();
-            _alExe.StartInfo.FileName = Path.Combine(appPath, "Al.exe");
+            Process alExe = new Process();
+            alExe.StartInfo.FileName = Path.Combine(appPath, "Al.exe");
             StringBuilder builder = new StringBuilder();
             foreach (var item in exportedResxList)
                 builder.Append(string.Format(" /embed:\"{0}\"", Path.ChangeExtension(item, "resources")));
-            _alExe.StartInfo.Arguments = string.Format("/t:lib {0} /culture:{1} /v:{2} /out:\"{3}\"", builder.ToString(), resource.TargetCulture, resource.VersionNumber, Path.Combine(outputPath, resource.TargetCulture, string.Format("{0}.dll", asmName)));
-            StartProcess(_alExe);
+            alExe.StartInfo.Arguments = string.Format("/t:lib {0} /culture:{1} /v:{2} /out:\"{3}\"", builder.ToString(), resource.TargetCulture, resource.VersionNumber, Path.Combine(outputPath, resource.TargetCulture, string.Format("{0}.dll", asmName)));
+            StartProcess(alExe);
             Thread.Sleep(1000);
-            return _alExe;
+            return alExe;
         } 
         #endregion
 
@@ -225,9 +225,9 @@ namespace MELDADEX.APP.ResMgr
             using (Stream streamToRead = Assembly.GetExecutingAssembly()
                 .GetManifestResourceStream(string.Format("{0}.{1}", Assembly.GetExecutingAssembly().GetName().Name, name)))
             {
-                byte[] ByteArry = new byte[streamToRead.Length];
-                streamToRead.Read(ByteArry, 0, ByteArry.Length);
-                return Assembly.Load(ByteArry);
+                byte[] bytes = new byte[streamToRead.Length];
+                streamToRead.Read(bytes, 0, bytes.Length);
+                return Assembly.Load(bytes);
             }
         }
 
@@ -258,22 +258,17 @@ namespace MELDADEX.APP.ResMgr
                 throw new Exception("Assembly does not contains resource file.");
             string[] asmInfo = asm.FullName.Split(',');
             string asmName = asmInfo[0];
-            string version = asmInfo[1].Substring("Verion=".Length + 2);
-            string sourceAssemblyName = manifestNames[0];
-            string namespaceName = sourceAssemblyName.Split('.')[0];
-            string culture = asmInfo[2].Split('=')[1];
+            string version = asmInfo[1].Substring(" Version=".Length);
             IEnumerable<Type> resObjects = asm.ExportedTypes;
-            int versionId = 0;
-            string resFileId = string.Empty;
             CultureInfo ci = asm.GetName().CultureInfo;
             // "iv" stands for the invariant culture, since its name is empty.
-            culture = ci.Name == "" ? "iv" : ci.Name;
+            string culture = ci.Name == "" ? "iv" : ci.Name;
             outResource.ResourceFileId = 0;
-            outResource.VersionId = versionId;
+            outResource.VersionId = 0;
             outResource.VersionNumber = version;
-            outResource.ResourceFileName = resFileId;
+            outResource.ResourceFileName = string.Empty;
             outResource.CultureName = culture;
-            outResource.AssemblyName = string.Format("{0}", culture.Equals("iv") ? string.Format("{0}.resources", asmName) : asmName);
+            outResource.AssemblyName = culture.Equals("iv") ? string.Format("{0}.resources", asmName) : asmName;
             outResource.Resources = new List<DorResourceFile>();
             List<DorResourceEntry> oldValues = null;
             foreach (string sourceName in manifestNames)
