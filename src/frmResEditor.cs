@@ -21,7 +21,7 @@ namespace MELDADEX.APP.ResMgr
         private const string FRM_HELP = "120";
         private const string MENU_NAME = "RESOURCE";
 
-        #region TOOLBAR_TOODL
+        #region TOOLBAR_TOOLS
 
         private const string TOOL_RES_LOD = "RESOURCE_LOD";
         private const string TOOL_RES_FIL = "RESOURCE_FIL";
@@ -325,12 +325,12 @@ namespace MELDADEX.APP.ResMgr
             switch (e.Tool.Key)
             {
                 case TOOL_RES_LOD:
-                    using (frmLoadResource resFile = new frmLoadResource())
+                    using (frmLoadResource fload = new frmLoadResource())
                     {
                         // The handler is attached before ShowDialog because the dialog raises
                         // LoadResouce while it is modal.
-                        resFile.LoadResouce += fload_LoadResouce;
-                        resFile.ShowDialog();
+                        fload.LoadResouce += fload_LoadResouce;
+                        fload.ShowDialog();
                     }
                     break;
                 case TOOL_RES_FIL:
@@ -341,10 +341,10 @@ namespace MELDADEX.APP.ResMgr
                     }
                     break;
                 case "Export":
-                    string fileName = _resFile.SourceFilePath;
+                    string path = _resFile.SourceFilePath;
                     // Export writes to SourceFilePath when one is set. Otherwise it asks for a
                     // folder, and cancelling that dialog aborts the export.
-                    if (string.IsNullOrEmpty(fileName))
+                    if (string.IsNullOrEmpty(path))
                     {
                         using (var folderBrowser = new FolderBrowserDialog())
                         {
@@ -353,10 +353,9 @@ namespace MELDADEX.APP.ResMgr
 
                                 return;
                             }
-                            fileName = folderBrowser.SelectedPath;
+                            path = folderBrowser.SelectedPath;
                         }
                     }
-                    string path = fileName;
                     DocResourceEditor.ExportResourceData(_resFile, path);
                     break;
                 case "save":
@@ -417,14 +416,14 @@ namespace MELDADEX.APP.ResMgr
 
             foreach (UltraGridRow row in ultraGrid.Rows)
             {
-                bool _isModified = false;
+                bool isModified = false;
 
-                UltraGridCell _cellNewValues = row.Cells["NewValues"];
-                UltraGridCell _cellValueData = row.Cells["ValueData"];
+                UltraGridCell cellNewValues = row.Cells["NewValues"];
+                UltraGridCell cellValueData = row.Cells["ValueData"];
                 // A row counts as modified when its displayed texts differ, for example "Save"
                 // against "Speichern". Filtering only hides rows and leaves the data untouched.
-                if (_cellNewValues.Text != _cellValueData.Text)
-                    _isModified = true;
+                if (cellNewValues.Text != cellValueData.Text)
+                    isModified = true;
 
                 switch (type)
                 {
@@ -432,10 +431,10 @@ namespace MELDADEX.APP.ResMgr
                         row.Hidden = false;
                         break;
                     case filterType.Modified:
-                        row.Hidden = !_isModified;
+                        row.Hidden = !isModified;
                         break;
                     case filterType.UnModified:
-                        row.Hidden = _isModified;
+                        row.Hidden = isModified;
                         break;
                 }
             }
@@ -480,8 +479,8 @@ namespace MELDADEX.APP.ResMgr
                 // in the catch block. The lookup yields no installed language in that case, so
                 // IndexOf returns -1.
                 InputLanguage language = InputLanguage.FromCulture(new System.Globalization.CultureInfo(culture));
-                bool IsInstalled = InputLanguage.InstalledInputLanguages.IndexOf(language) != -1;
-                if (!IsInstalled)
+                bool isInstalled = InputLanguage.InstalledInputLanguages.IndexOf(language) != -1;
+                if (!isInstalled)
                 {
                     // This exception only serves to route control to the en-US fallback below.
                     throw new ArgumentOutOfRangeException();
