@@ -103,7 +103,7 @@ namespace MELDADEX.APP.ResMgr
                 {
                     // The name is the one SaveChangesToFile writes, without the prefix swap. This
                     // removes the saved edits of each exported file.
-                    string objFileName = string.Format(@"{2}\{0}.{1}.objx", file.FullFileName, resource.TargetCulture, GetWorkFolder());
+                    string objFileName = GetObjxFileName(GetWorkFolder(), file.FullFileName, resource.TargetCulture);
                     if (File.Exists(objFileName))
                         File.Delete(objFileName);
                 }
@@ -238,6 +238,15 @@ namespace MELDADEX.APP.ResMgr
             if (!Directory.Exists(sWorkFolder)) Directory.CreateDirectory(sWorkFolder);
             return sWorkFolder;
         }
+
+        /// <summary>
+        /// The store of a file's saved edits: {work folder}\{file}.{culture}.objx. Load, Save and
+        /// Export all find the edits under this one name.
+        /// </summary>
+        private static string GetObjxFileName(string workFolder, string fileName, string culture)
+        {
+            return string.Format(@"{2}\{0}.{1}.objx", fileName, culture, workFolder);
+        }
         #endregion
 
         #region LoadResource
@@ -286,7 +295,7 @@ namespace MELDADEX.APP.ResMgr
                 if (IsCultureEmbedded(fileName))
                     fileName = fileName.Substring(0, fileName.LastIndexOf('.'));
                 string tempFolder = GetWorkFolder();
-                string objx = string.Format(@"{2}\{0}.{1}.objx", fileName, outResource.TargetCulture, tempFolder);
+                string objx = GetObjxFileName(tempFolder, fileName, outResource.TargetCulture);
                 if (File.Exists(objx))
                 {
                     try
@@ -394,7 +403,7 @@ namespace MELDADEX.APP.ResMgr
             {
                 // The name must match the one LoadResource builds, {file}.{culture}.objx, or the
                 // edits are not found on reload.
-                string objx = string.Format(@"{2}\{0}.{1}.objx", file.FullFileName, resource.TargetCulture, tempFolder);
+                string objx = GetObjxFileName(tempFolder, file.FullFileName, resource.TargetCulture);
                 XmlSerializer serializer = new XmlSerializer(typeof(List<DorResourceEntry>));
                 if (File.Exists(objx))
                 {
